@@ -1,0 +1,11 @@
+using System.Data.SqlClient;
+
+namespace CubeServiceControlWeb
+{
+    public class DataBaseControl
+    {
+        public void conectarBD()
+        {
+        }
+    }
+}
