@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="CubeServiceControlWeb.Global" Language="C#" %>
