@@ -9,6 +9,10 @@ namespace CubeServiceControlWeb
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (!IsPostBack)
+            {
+                listarArquivos();
+            }
         }
 
         public void listarArquivos()
@@ -17,6 +21,12 @@ namespace CubeServiceControlWeb
             DirectoryInfo directory = new DirectoryInfo(_caminho);
 
             FileInfo[] files = directory.GetFiles();
+
+            foreach (FileInfo file in files)
+            {
+                SqlCubeServiceControl.InsertParameters["nome"].DefaultValue = file.Name;
+                SqlCubeServiceControl.Insert();
+            }
         }
 
         protected void GridView1_RowCommand(object sender, GridViewCommandEventArgs e)
@@ -37,13 +47,23 @@ namespace CubeServiceControlWeb
                 }
                 else
                 {
+                    gravarArquivo(e, "CheckIn", "NA");
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "mensagem", string.Format(msgCheckIn, GridView1.Rows[Convert.ToInt16(e.CommandArgument)].Cells[3].Text), true);
                 }
             }
             else
             {
+                gravarArquivo(e, "CheckOut", nome);
                 ScriptManager.RegisterStartupScript(this, this.GetType(), "mensagem", string.Format(msgCheckOut, GridView1.Rows[Convert.ToInt16(e.CommandArgument)].Cells[3].Text), true);
             }
+        }
+
+        private void gravarArquivo(GridViewCommandEventArgs e, string status, string usuario)
+        {
+            SqlCubeServiceControl.UpdateParameters["nome"].DefaultValue = GridView1.DataKeys[Convert.ToInt16(e.CommandArgument)].Value.ToString();
+            SqlCubeServiceControl.UpdateParameters["status"].DefaultValue = status;
+            SqlCubeServiceControl.UpdateParameters["usuario"].DefaultValue = usuario;
+            SqlCubeServiceControl.Update();
         }
 
         public Login2 PreviousPage
