@@ -9,7 +9,7 @@
     <form id="form1" runat="server">
         <asp:Label ID="tituloLbl" runat="server" Text="CubeServiceControl" Font-Size="X-Large" /><br />
         <asp:Label ID="subTituloLbl" runat="server" Text="Controle de CheckOut e CheckIn de arquivos" /><br />
-        <asp:Image ID="Image1" runat="server" AlternateText="CubeServiceControl" /><br />
+        <asp:Image ID="Image1" runat="server" ImageUrl="~/Imagens/logo.png" AlternateText="CubeServiceControl" /><br />
         <asp:Label ID="userLbl" runat="server" Text="Usuário:" AssociatedControlID="userTxt" />
         <asp:TextBox ID="userTxt" runat="server" /><br />
         <asp:Label ID="passLbl" runat="server" Text="Senha:" AssociatedControlID="passTxt" />

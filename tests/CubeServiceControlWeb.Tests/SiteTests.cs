@@ -114,5 +114,18 @@ namespace CubeServiceControlWeb.Tests
             Assert.Contains("Este Arquivo está em CheckOut por outro usuário!", html);
             Assert.Equal("CheckOut/bruno", Estado(html, arquivo));
         }
+    
+        [Fact]
+        public async Task PaginasDaVersaoAnteriorAbrem()
+        {
+            var navegador = Navegador();
+            Assert.Contains("action=\"Default.aspx\"", await navegador.GetStringAsync("/"));
+            Assert.Contains("action=\"Default.aspx\"", await navegador.GetStringAsync("/Default.aspx"));
+            string login = await navegador.GetStringAsync("/Login.aspx");
+            Assert.Contains("type=\"text\" name=\"userTxt\"", login);
+            Assert.Contains("type=\"password\" name=\"passTxt\"", login);
+            var imagem = (await navegador.GetAsync("/Imagens/logo.png")).EnsureSuccessStatusCode();
+            Assert.Equal("image/png", imagem.Content.Headers.ContentType.MediaType);
+        }
     }
 }
