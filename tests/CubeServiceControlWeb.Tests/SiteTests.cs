@@ -76,6 +76,7 @@ namespace CubeServiceControlWeb.Tests
             var resposta = await Entrar(Navegador(), usuario, senha);
             Assert.Equal(HttpStatusCode.OK, resposta.StatusCode);
             Assert.Contains(" *Usuário ou senha inválidos.", await resposta.Content.ReadAsStringAsync());
+            Assert.Equal("utf-8", resposta.Content.Headers.ContentType.CharSet);
         }
     
         [Fact]
