@@ -11,13 +11,12 @@ namespace CubeServiceControlWeb
 
         protected void enterBtn_Click(object sender, EventArgs e)
         {
-            Session["nome"] = userTxt.Text;
-            
             string[] users = new string[] { "ana", "bruno"};
             string pass = "<password>";
 
             if ((string.Compare(users[0], userTxt.Text) == 0 && string.Compare(pass, passTxt.Text) == 0) || (string.Compare(users[1], userTxt.Text) == 0 && string.Compare(pass, passTxt.Text) == 0))
             {                
+                Session["nome"] = userTxt.Text;
                 resultadoLbl.Text = string.Empty;
                 Response.Redirect("/Principal.aspx");
             }

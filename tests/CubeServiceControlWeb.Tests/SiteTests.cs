@@ -73,10 +73,15 @@ namespace CubeServiceControlWeb.Tests
         [InlineData("", "<password>")]
         public async Task LoginErradoFicaNaPaginaComAMensagem(string usuario, string senha)
         {
-            var resposta = await Entrar(Navegador(), usuario, senha);
+            var navegador = Navegador();
+            var resposta = await Entrar(navegador, usuario, senha);
             Assert.Equal(HttpStatusCode.OK, resposta.StatusCode);
             Assert.Contains(" *Usuário ou senha inválidos.", await resposta.Content.ReadAsStringAsync());
             Assert.Equal("utf-8", resposta.Content.Headers.ContentType.CharSet);
+            // Sem login, Principal não faz CheckOut com o nome digitado.
+            string arquivo = NovoArquivo();
+            await Alterar(navegador, arquivo);
+            Assert.Equal("CheckIn/NA", Estado(await (await Logado("ana")).GetStringAsync("/Principal.aspx"), arquivo));
         }
     
         [Fact]
