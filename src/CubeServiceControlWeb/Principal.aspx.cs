@@ -66,7 +66,7 @@ namespace CubeServiceControlWeb
             SqlCubeServiceControl.Update();
         }
 
-        public Login2 PreviousPage
+        public new Login2 PreviousPage
         {
             get
             {
