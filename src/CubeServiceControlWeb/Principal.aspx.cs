@@ -35,7 +35,6 @@ namespace CubeServiceControlWeb
             string msgErroCheckOut = "alert('Este Arquivo está em CheckOut por outro usuário!');";
             string msgCheckIn = "alert('CheckIn Com sucesso!');";
 
-            string status = GridView1.Rows[Convert.ToInt16(e.CommandArgument)].Cells[2].Text;
             string usr = GridView1.Rows[Convert.ToInt16(e.CommandArgument)].Cells[3].Text;
             string nome = Session["nome"].ToString();
 
@@ -43,18 +42,18 @@ namespace CubeServiceControlWeb
             {
                 if (string.Compare(usr, nome) != 0)
                 {
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "mensagem", string.Format(msgErroCheckOut, GridView1.Rows[Convert.ToInt16(e.CommandArgument)].Cells[3].Text), true);
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "mensagem", msgErroCheckOut, true);
                 }
                 else
                 {
                     gravarArquivo(e, "CheckIn", "NA");
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "mensagem", string.Format(msgCheckIn, GridView1.Rows[Convert.ToInt16(e.CommandArgument)].Cells[3].Text), true);
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "mensagem", msgCheckIn, true);
                 }
             }
             else
             {
                 gravarArquivo(e, "CheckOut", nome);
-                ScriptManager.RegisterStartupScript(this, this.GetType(), "mensagem", string.Format(msgCheckOut, GridView1.Rows[Convert.ToInt16(e.CommandArgument)].Cells[3].Text), true);
+                ScriptManager.RegisterStartupScript(this, this.GetType(), "mensagem", msgCheckOut, true);
             }
         }
 
